@@ -1,0 +1,88 @@
+using System;
+using System.Runtime.InteropServices;
+using GarriTor;
+
+namespace GarriTor.Decoder
+{
+    public class AACDecoder : AudioDecoderBase
+    {
+        private AACTools tools;
+
+        private unsafe global::Decoder.AACDecoder* decoder;
+
+        private readonly DelegateManager delManager;
+
+        private unsafe void ReleaseDecoder()
+        {
+            global::Decoder.AACDecoder* ptr = decoder;
+            if (ptr != null)
+            {
+                Module1.CloseDecoder(ptr);
+                Module1.delete(ptr);
+            }
+        }
+
+        private unsafe void ReleaseDecoderOnFinalize()
+        {
+            global::Decoder.AACDecoder* ptr = decoder;
+            if (ptr != null)
+            {
+                Module1.CloseDecoder(ptr);
+                Module1.delete(ptr);
+            }
+        }
+
+        public virtual unsafe StreamSources AudioSource
+        {
+            set
+            {
+                switch (value)
+                {
+                    case StreamSources.InterleavedADTS:
+                    case StreamSources.InterleavedMultiChannelADTS:
+                        *((sbyte*)decoder + 32) = 0;
+                        break;
+
+                    default:
+                        *((sbyte*)decoder + 32) = 1;
+                        break;
+                }
+            }
+        }
+
+        public virtual AACTools Tools
+        {
+            get
+            {
+                return tools;
+            }
+            set
+            {
+                tools = value;
+            }
+        }
+
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    ReleaseDecoder();
+                }
+                finally
+                {
+                    ((IDisposable)delManager).Dispose();
+                }
+                return;
+            }
+            ReleaseDecoderOnFinalize();
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}
