@@ -4,13 +4,25 @@ using GarriTor;
 
 namespace GarriTor.Decoder
 {
-    public class AACDecoder : AudioDecoderBase
+    public class AACDecoder : AudioDecoderBase, IDisposable
     {
         private AACTools tools;
 
         private unsafe global::Decoder.AACDecoder* decoder;
 
         private readonly DelegateManager delManager;
+
+        public unsafe AACDecoder()
+        {
+            decoder = Module1.OpenDecoder();
+            delManager = new DelegateManager();
+            tools = new AACTools();
+        }
+
+        ~AACDecoder()
+        {
+            Dispose(false);
+        }
 
         private unsafe void ReleaseDecoder()
         {

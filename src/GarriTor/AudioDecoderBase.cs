@@ -1,0 +1,6 @@
+namespace GarriTor
+{
+    public abstract class AudioDecoderBase
+    {
+    }
+}
