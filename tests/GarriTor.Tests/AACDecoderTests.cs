@@ -48,14 +48,18 @@ namespace GarriTor.Tests
         }
 
         [Fact]
-        public void DisposeClosesTheNativeDecoder()
+        public void DisposeClosesTheNativeDecoderOnce()
         {
             int before = Module1.openDecoders;
             AACDecoder decoder = new AACDecoder();
             Assert.Equal(before + 1, Module1.openDecoders);
 
             decoder.Dispose();
+            AACDecoder other = new AACDecoder();
+            decoder.Dispose();
 
+            Assert.Equal(before + 1, Module1.openDecoders);
+            other.Dispose();
             Assert.Equal(before, Module1.openDecoders);
         }
 

@@ -31,6 +31,7 @@ namespace GarriTor.Decoder
             {
                 Module1.CloseDecoder(ptr);
                 Module1.delete(ptr);
+                decoder = null;
             }
         }
 
