@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using GarriTor;
 
 namespace GarriTor.Decoder
 {
@@ -85,7 +84,7 @@ namespace GarriTor.Decoder
                 }
                 finally
                 {
-                    ((IDisposable)delManager).Dispose();
+                    delManager.Dispose();
                 }
                 return;
             }
