@@ -52,11 +52,11 @@ namespace GarriTor.Decoder
                 {
                     case StreamSources.InterleavedADTS:
                     case StreamSources.InterleavedMultiChannelADTS:
-                        *((sbyte*)decoder + 32) = 0;
+                        decoder->rawInput = 0;
                         break;
 
                     default:
-                        *((sbyte*)decoder + 32) = 1;
+                        decoder->rawInput = 1;
                         break;
                 }
             }
