@@ -25,22 +25,20 @@ namespace GarriTor.Decoder
 
         private unsafe void ReleaseDecoder()
         {
-            global::Decoder.AACDecoder* ptr = decoder;
-            if (ptr != null)
+            if (decoder != null)
             {
-                Module1.CloseDecoder(ptr);
-                Module1.delete(ptr);
+                Module1.CloseDecoder(decoder);
+                Module1.delete(decoder);
                 decoder = null;
             }
         }
 
         private unsafe void ReleaseDecoderOnFinalize()
         {
-            global::Decoder.AACDecoder* ptr = decoder;
-            if (ptr != null)
+            if (decoder != null)
             {
-                Module1.CloseDecoder(ptr);
-                Module1.delete(ptr);
+                Module1.CloseDecoder(decoder);
+                Module1.delete(decoder);
             }
         }
 
